@@ -7,10 +7,8 @@ using System.Drawing;
 
 using System.Data;
 
-using TORTEZA.WindowsFormControls.Grid;
 using TORTEZA.SysMessagingItems;
 using RalneLio.Tools.Common;
-using TORTEZA.Reader;
 
 #endregion //USINGS
 

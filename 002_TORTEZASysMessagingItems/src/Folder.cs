@@ -21,7 +21,7 @@ namespace TORTEZA.SysMessagingItems
 		/// <summary>Folder Id.</summary>
 		public FolderID m_objFolderID;
 		/// <summary>Folder Type.</summary>
-		public FolderType m_FolderType;
+		public FolderID.enmFolderType m_FolderType;
 		/// <summary>Default Constructor.</summary>
 		public Folder()
 		{

@@ -1,7 +1,6 @@
 namespace TORTEZA.SysMessagingItems
 {
     using System;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Serializable, so renaming or removing strJournalID or the inherited fields breaks existing
@@ -12,13 +11,10 @@ namespace TORTEZA.SysMessagingItems
     {
         public string strJournalID;
 
-        // Methods
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JournalID()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JournalID(JournalID p_objJournalID)
         {
             // Copies the folder rather than sharing it, so later changes to the source's folder
@@ -29,7 +25,6 @@ namespace TORTEZA.SysMessagingItems
             this.m_strGenericID = this.strJournalID;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JournalID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strJournalID)
         {
             this.m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID);
@@ -38,35 +33,29 @@ namespace TORTEZA.SysMessagingItems
             this.m_strGenericID = this.strJournalID;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static JournalID GetJournalIDObject(string p_strUniqueID)
         {
-            JournalID iD = null;
+            JournalID objJournalID = null;
             string[] strArray;
-            char c = '_';
-            string str = string.Empty;
             // A key without an underscore returns null; a null key throws here.
-            if (p_strUniqueID.Contains(c.ToString()))
+            if (p_strUniqueID.Contains("_"))
             {
                 // A key must split into exactly five underscore parts; any other count yields
                 // null, so no ID part may itself contain an underscore.
-                if ((strArray = p_strUniqueID.Split(new char[] { c })).Length == 5)
+                if ((strArray = p_strUniqueID.Split('_')).Length == 5)
                 {
-                    iD = new JournalID();
+                    objJournalID = new JournalID();
                     // Everything before the last underscore is the folder key, and FolderID parses
                     // it.
-                    str = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(c));
-                    iD.m_objFolderID = FolderID.GetFolderObject(str);
-                    iD.m_strGenericID = iD.strJournalID = strArray[strArray.Length - 1];
+                    objJournalID.m_objFolderID = FolderID.GetFolderObject(p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf('_')));
+                    objJournalID.m_strGenericID = objJournalID.strJournalID = strArray[strArray.Length - 1];
                 }
             }
-            return iD;
+            return objJournalID;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetUniqueID()
         {
-            string str = string.Empty;
             // Gives the five-part form that GetJournalIDObject parses back.
             return (this.m_objFolderID.GetUniqueFolderID() + "_" + this.strJournalID);
         }

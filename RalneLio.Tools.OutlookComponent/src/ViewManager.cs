@@ -21,7 +21,6 @@ namespace RalneLio.Tools.OutlookComponent
         /// matches more than one of these types adds one row per match. An item that matches none
         /// adds no row.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void AssignRowToCalendarDT(System.Data.DataTable p_DataTable, GenericMessageItem p_GenItem)
         {
             // Any exception, such as one from Rows.Add when the array does not fit the table's
@@ -203,7 +202,6 @@ namespace RalneLio.Tools.OutlookComponent
         /// This uses the same 11-cell layout as the calendar view. Only the journal row fills its
         /// detail cells; every other type leaves its subject cell empty.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void AssignRowToJournalDT(System.Data.DataTable p_DataTable, GenericMessageItem p_GenItem)
         {
             try
@@ -371,7 +369,6 @@ namespace RalneLio.Tools.OutlookComponent
         /// journal tables, followed by an empty cell at index 8. A row copied from another view
         /// will be shifted by one.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void AssignRowToTaskDT(System.Data.DataTable p_DataTable, GenericMessageItem p_GenItem)
         {
             try
@@ -511,7 +508,6 @@ namespace RalneLio.Tools.OutlookComponent
         /// The note table is narrower, with 7 cells: check flag, type icon, subject, creation time,
         /// categories, item id, type name. It has no attachment icon column.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void AssignRowToNoteDT(System.Data.DataTable p_DataTable, GenericMessageItem p_GenItem)
         {
             try

@@ -67,11 +67,11 @@ namespace RalneLio.Tools.OutlookComponent
                 // null the variable already holds.
                 if (p_GenItem is TORTEZA.SysMessagingItems.AppointmentItem)
                 {
-                    TORTEZA.SysMessagingItems.AppointmentItem objAppointMent = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
+                    TORTEZA.SysMessagingItems.AppointmentItem objAppointment = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
                     System.Drawing.Bitmap myBitmap = null;
-                    if (objAppointMent.Attachments != null)
+                    if (objAppointment.Attachments != null)
                     {
-                        if (objAppointMent.Attachments.Count > 0)
+                        if (objAppointment.Attachments.Count > 0)
                         {
                             myBitmap = TORTEZA.SysMessagingItems.Common.BitMapAttachImg;
 
@@ -83,17 +83,17 @@ namespace RalneLio.Tools.OutlookComponent
                     }
                     // Start and End go through Convert.ToString, so the text follows the current
                     // culture's date format. A later sort on these cells compares text, not dates.
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, myBitmap, objAppointMent.Subject, objAppointMent.Location, Convert.ToString(objAppointMent.Start), Convert.ToString(objAppointMent.End), string.Empty, objAppointMent.Categories, objAppointMent.Appointment_ID, "Calendar" });
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, myBitmap, objAppointment.Subject, objAppointment.Location, Convert.ToString(objAppointment.Start), Convert.ToString(objAppointment.End), string.Empty, objAppointment.Categories, objAppointment.Appointment_ID, "Calendar" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.ContactItem)
                 {
-                    TORTEZA.SysMessagingItems.ContactItem objContactMail = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
+                    TORTEZA.SysMessagingItems.ContactItem objContact = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
                     System.Drawing.Bitmap myBitmap = null;
 
-                    if (objContactMail.Attachments != null)
+                    if (objContact.Attachments != null)
                     {
-                        if (objContactMail.Attachments.Count > 0)
+                        if (objContact.Attachments.Count > 0)
                         {
                             myBitmap = TORTEZA.SysMessagingItems.Common.BitMapAttachImg;
 
@@ -105,7 +105,7 @@ namespace RalneLio.Tools.OutlookComponent
                     }
                     // Contacts and distribution lists fill the second detail cell from Location.
                     // The date cells stay empty.
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, myBitmap, objContactMail.Subject, objContactMail.Location, string.Empty, string.Empty, string.Empty, objContactMail.Categories, objContactMail.Contact_ID, "Contact" });
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, myBitmap, objContact.Subject, objContact.Location, string.Empty, string.Empty, string.Empty, objContact.Categories, objContact.Contact_ID, "Contact" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.DistListItem)
@@ -238,11 +238,11 @@ namespace RalneLio.Tools.OutlookComponent
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.AppointmentItem)
                 {
-                    TORTEZA.SysMessagingItems.AppointmentItem objAppointMent = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
+                    TORTEZA.SysMessagingItems.AppointmentItem objAppointment = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
                     System.Drawing.Bitmap myBitmap = null;
-                    if (objAppointMent.Attachments != null)
+                    if (objAppointment.Attachments != null)
                     {
-                        if (objAppointMent.Attachments.Count > 0)
+                        if (objAppointment.Attachments.Count > 0)
                         {
                             myBitmap = TORTEZA.SysMessagingItems.Common.BitMapAttachImg;
 
@@ -252,17 +252,17 @@ namespace RalneLio.Tools.OutlookComponent
                             myBitmap = null;
                         }
                     }
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, myBitmap, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, objAppointMent.Categories, objAppointMent.Appointment_ID, "Calendar" });
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, myBitmap, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, objAppointment.Categories, objAppointment.Appointment_ID, "Calendar" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.ContactItem)
                 {
-                    TORTEZA.SysMessagingItems.ContactItem objContactMail = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
+                    TORTEZA.SysMessagingItems.ContactItem objContact = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
                     System.Drawing.Bitmap myBitmap = null;
 
-                    if (objContactMail.Attachments != null)
+                    if (objContact.Attachments != null)
                     {
-                        if (objContactMail.Attachments.Count > 0)
+                        if (objContact.Attachments.Count > 0)
                         {
                             myBitmap = TORTEZA.SysMessagingItems.Common.BitMapAttachImg;
 
@@ -272,7 +272,7 @@ namespace RalneLio.Tools.OutlookComponent
                             myBitmap = null;
                         }
                     }
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, myBitmap, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, objContactMail.Categories, objContactMail.Contact_ID, "Contact" });
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, myBitmap, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, objContact.Categories, objContact.Contact_ID, "Contact" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.DistListItem)
@@ -403,33 +403,33 @@ namespace RalneLio.Tools.OutlookComponent
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.AppointmentItem)
                 {
-                    TORTEZA.SysMessagingItems.AppointmentItem objAppointMent = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
+                    TORTEZA.SysMessagingItems.AppointmentItem objAppointment = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
                     System.Drawing.Bitmap myBitmap = null;
-                    if (objAppointMent.Attachments != null)
+                    if (objAppointment.Attachments != null)
                     {
-                        if (objAppointMent.Attachments.Count > 0)
+                        if (objAppointment.Attachments.Count > 0)
                         {
                             myBitmap = TORTEZA.SysMessagingItems.Common.BitMapAttachImg;
 
                         }
                     }
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, myBitmap, objAppointMent.Subject, string.Empty, string.Empty, string.Empty, objAppointMent.Categories, string.Empty, objAppointMent.Appointment_ID, "Calendar" });
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, myBitmap, objAppointment.Subject, string.Empty, string.Empty, string.Empty, objAppointment.Categories, string.Empty, objAppointment.Appointment_ID, "Calendar" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.ContactItem)
                 {
-                    TORTEZA.SysMessagingItems.ContactItem objContactMail = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
+                    TORTEZA.SysMessagingItems.ContactItem objContact = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
                     System.Drawing.Bitmap myBitmap = null;
 
-                    if (objContactMail.Attachments != null)
+                    if (objContact.Attachments != null)
                     {
-                        if (objContactMail.Attachments.Count > 0)
+                        if (objContact.Attachments.Count > 0)
                         {
                             myBitmap = TORTEZA.SysMessagingItems.Common.BitMapAttachImg;
 
                         }
                     }
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, myBitmap, objContactMail.Subject, string.Empty, string.Empty, string.Empty, objContactMail.Categories, string.Empty, objContactMail.Contact_ID, "Contact" });
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, myBitmap, objContact.Subject, string.Empty, string.Empty, string.Empty, objContact.Categories, string.Empty, objContact.Contact_ID, "Contact" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.DistListItem)
@@ -535,14 +535,14 @@ namespace RalneLio.Tools.OutlookComponent
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.AppointmentItem)
                 {
-                    TORTEZA.SysMessagingItems.AppointmentItem objAppointMent = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, objAppointMent.Subject, Convert.ToString(objAppointMent.CreationTime), objAppointMent.Categories, string.Empty, "Calendar" });
+                    TORTEZA.SysMessagingItems.AppointmentItem objAppointment = (TORTEZA.SysMessagingItems.AppointmentItem)p_GenItem;
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapCalendatImg, objAppointment.Subject, Convert.ToString(objAppointment.CreationTime), objAppointment.Categories, string.Empty, "Calendar" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.ContactItem)
                 {
-                    TORTEZA.SysMessagingItems.ContactItem objContactMail = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
-                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, objContactMail.Subject, Convert.ToString(objContactMail.CreationTime), objContactMail.Categories, string.Empty, "Contact" });
+                    TORTEZA.SysMessagingItems.ContactItem objContact = (TORTEZA.SysMessagingItems.ContactItem)p_GenItem;
+                    p_DataTable.Rows.Add(new object[] { false, TORTEZA.SysMessagingItems.Common.BitMapContactImg, objContact.Subject, Convert.ToString(objContact.CreationTime), objContact.Categories, string.Empty, "Contact" });
                 }
 
                 if (p_GenItem is TORTEZA.SysMessagingItems.DistListItem)
